@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Runs the key editor window; the program ends when Form1 closes.
+            Application.Run(new Form1());
+        }
+    }
+}
