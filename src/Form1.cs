@@ -169,6 +169,7 @@ namespace WindowsFormsApplication1
 
             ctokMap.Add(51, 44);//<
             ctokMap.Add(12, 45);//-
+            ctokMap.Add(13, 61);//=
             ctokMap.Add(52, 46);//?
             ctokMap.Add(53, 47);///
             ctokMap.Add(11, 48);// 0
@@ -181,7 +182,7 @@ namespace WindowsFormsApplication1
             ctokMap.Add(8, 55);// 7
             ctokMap.Add(9, 56);// 8
             ctokMap.Add(10, 57);// 9
-            ctokMap.Add(40, 58);//:
+            ctokMap.Add(40, 39);//'
             ctokMap.Add(39, 59);//;
             ctokMap.Add(26, 91);// [
             ctokMap.Add(41, 92);//＼

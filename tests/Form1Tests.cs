@@ -87,11 +87,13 @@ namespace WindowsFormsApplication1.Tests
         {
             File.WriteAllText(iniPath, shipped.Replace("KEYTBL0=17", "KEYTBL0=200").Replace("KEYTBL1=32", "KEYTBL1=205")
                 .Replace("KEYTBL2=31", "KEYTBL2=208").Replace("KEYTBL3=30", "KEYTBL3=203")
-                .Replace("KEYTBL8=35", "KEYTBL8=2"));
+                .Replace("KEYTBL5=37", "KEYTBL5=13").Replace("KEYTBL6=36", "KEYTBL6=40").Replace("KEYTBL8=35", "KEYTBL8=2"));
             Start();
 
-            Assert.Equal(new[] { "Up", "Right", "Down", "Left", "K", "J", "I", "1", "L" },
+            Assert.Equal(new[] { "Up", "Right", "Down", "Left", "=", "'", "I", "1", "L" },
                 new[] { 0, 1, 2, 3, 5, 6, 7, 8, 10 }.Select(i => Text("KEYTBL" + i)));
+            Assert.Equal(13, Find<TextBox>("KEYTBL5").Tag);
+            Assert.Equal(40, Find<TextBox>("KEYTBL6").Tag);
         }
 
         [Theory]
