@@ -26,8 +26,8 @@ static char *unix_path(const char *path)
     return copy;
 }
 
-/* Reads every line, each with its line end; returns 0 when the file cannot be opened. */
-static int read_ini(const char *path, ini_file *ini)
+/* Reads every line, each with its line end; none when the file cannot be opened. */
+static void read_ini(const char *path, ini_file *ini)
 {
     char *file_path = unix_path(path);
     FILE *file = fopen(file_path, "r");
@@ -35,7 +35,7 @@ static int read_ini(const char *path, ini_file *ini)
     ini->lines = NULL;
     ini->count = 0;
     if (!file)
-        return 0;
+        return;
     char *line = NULL;
     size_t capacity = 0;
     while (getline(&line, &capacity, file) != -1) {
@@ -44,7 +44,6 @@ static int read_ini(const char *path, ini_file *ini)
     }
     free(line);
     fclose(file);
-    return 1;
 }
 
 static void free_ini(ini_file *ini)
@@ -105,13 +104,13 @@ static int key_line(const char *line, const char *key, const char **value)
     return 1;
 }
 
-/* Finds the section's header line, the line after its last non-blank line, and the key's line.
-   Each is -1 where not found. */
+/* Finds the line after the section's last non-blank line, and the key's line; each is -1 where
+   not found. */
 static void find_key(const ini_file *ini, const char *section, const char *key,
-                     long *header, long *section_end, long *key_index, const char **value)
+                     long *section_end, long *key_index, const char **value)
 {
     int inside = 0;
-    *header = *section_end = *key_index = -1;
+    *section_end = *key_index = -1;
     for (size_t i = 0; i < ini->count; i++) {
         const char *name, *name_end, *start, *end;
         if (section_header(ini->lines[i], &name, &name_end)) {
@@ -119,7 +118,7 @@ static void find_key(const ini_file *ini, const char *section, const char *key,
                 return;
             inside = names_match(name, name_end, section);
             if (inside)
-                *header = *section_end = (long)i + 1;
+                *section_end = (long)i + 1;
             continue;
         }
         if (!inside)
@@ -137,11 +136,11 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
 {
     ini_file ini;
     const char *value = def ? def : "", *value_end;
-    long header, section_end, key_index;
+    long section_end, key_index;
     if (size <= 0)
         return 0;
     read_ini(path, &ini);
-    find_key(&ini, section, key, &header, &section_end, &key_index, &value);
+    find_key(&ini, section, key, &section_end, &key_index, &value);
     value_end = value + strlen(value);
     if (key_index >= 0)
         trim_range(&value, &value_end);
@@ -159,9 +158,9 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 {
     ini_file ini;
     const char *old_value;
-    long header, section_end, key_index;
+    long section_end, key_index;
     read_ini(path, &ini);
-    find_key(&ini, section, key, &header, &section_end, &key_index, &old_value);
+    find_key(&ini, section, key, &section_end, &key_index, &old_value);
 
     char *file_path = unix_path(path);
     FILE *file = fopen(file_path, "w");
@@ -182,7 +181,7 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
         const char *last = ini.count ? ini.lines[ini.count - 1] : "\n";
         if (last[strlen(last) - 1] != '\n')
             fputc('\n', file);
-        if (header < 0)
+        if (section_end < 0)
             fprintf(file, "[%s]\n", section);
         fprintf(file, "%s=%s\n", key, value);
     }
