@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using WindowsFormsApplication1;
 using Xunit;
 
 namespace WindowsFormsApplication1.Tests
