@@ -415,6 +415,8 @@ namespace WindowsFormsApplication1
 
         private bool saveKeys()
         {
+            // Codes are written only once every box holds one, so a refused save changes nothing.
+            Dictionary<string, int> codes = new Dictionary<string, int>();
             for (int i = 0; i <= 13; i++)
             {
                 string textName = "KEYTBL" + i;
@@ -431,8 +433,12 @@ namespace WindowsFormsApplication1
                     }     
                     // Tag holds an int set by setKey, loadKeys or button10_Click.
                     int keyEqCode = Convert.ToInt32(textBox.Tag);
-                    WritePrivateProfileString("KEY", textName, keyEqCode + "", strFilePath);
+                    codes[textName] = keyEqCode;
                 }
+            }
+            foreach (KeyValuePair<string, int> code in codes)
+            {
+                WritePrivateProfileString("KEY", code.Key, code.Value + "", strFilePath);
             }
             return true;
         }
