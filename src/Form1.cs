@@ -329,8 +329,7 @@ namespace WindowsFormsApplication1
                 FieldInfo fieldInfo = this.GetType().GetField(textName, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (fieldInfo != null)
                 {
-                    object textValue = fieldInfo.GetValue(this);
-                    TextBox textBox = textValue as TextBox;
+                    TextBox textBox = fieldInfo.GetValue(this) as TextBox;
                     StringBuilder temp = new StringBuilder(255);
                     // Each value must be a number that is a key of ctokMap, or the conversion or
                     // the lookup throws.
@@ -423,8 +422,7 @@ namespace WindowsFormsApplication1
                 FieldInfo fieldInfo = this.GetType().GetField(textName, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (fieldInfo != null)
                 {
-                    object textValue = fieldInfo.GetValue(this);
-                    TextBox textBox = textValue as TextBox;
+                    TextBox textBox = fieldInfo.GetValue(this) as TextBox;
                     // A null Tag means a capture was started but no usable key was set.
                     if(textBox.Tag == null)
                     {
@@ -432,8 +430,7 @@ namespace WindowsFormsApplication1
                         return false;
                     }     
                     // Tag holds an int set by setKey, loadKeys or button10_Click.
-                    int keyEqCode = Convert.ToInt32(textBox.Tag);
-                    codes[textName] = keyEqCode;
+                    codes[textName] = Convert.ToInt32(textBox.Tag);
                 }
             }
             foreach (KeyValuePair<string, int> code in codes)
